@@ -28,7 +28,7 @@ public class Ball_GamePlay : MonoBehaviour {
 
 	void Update () 
 	{
-		if(Input.GetKeyDown (KeyCode.Escape) && Application.loadedLevelName =="GamePlay" && GameObject.Find ("All_UI").transform.GetChild (0).gameObject.activeSelf==true && GameObject.Find ("All_UI").transform.GetChild (0).transform.GetChild (7).gameObject.activeSelf==false)
+		if(Input.GetKeyDown (KeyCode.Escape) && Application.loadedLevelName =="BallPlay" && GameObject.Find ("All_UI").transform.GetChild (0).gameObject.activeSelf==true && GameObject.Find ("All_UI").transform.GetChild (0).transform.GetChild (7).gameObject.activeSelf==false)
 		{
 			Ballscount2=Ballscount2+1;
 			if(Ballscount2==2)
