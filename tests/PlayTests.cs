@@ -33,7 +33,7 @@ public class PlayTests : GameTest
     public void LevelStartShowsTheSavedLevel()
     {
         Load("BallPlay");
-        Assert.Equal(1, Ball_Loader.BallsCurretnLevel);
+        Assert.Equal(1, Ball_Loader.BallsCurrentLevel);
         Assert.Equal(1, Ball_Loader.BallsMaxLevel);
         Assert.Equal(1, PlayerPrefs.GetInt(BallGameManager.BallGame_CURR_LEVEL));
         Assert.Equal(11, Ball_Loader.GivenBullet[0]);
@@ -55,13 +55,13 @@ public class PlayTests : GameTest
         Rigidbody body = ball.GetComponent<Rigidbody>();
         float speed = body.velocity.y, height = ball.transform.position.y;
         Frames(10);
-        Assert.Equal(speed + Ball.GloblalGravity * 0.2f, body.velocity.y, 3);
+        Assert.Equal(speed + Ball.GlobalGravity * 0.2f, body.velocity.y, 3);
         Assert.True(ball.transform.position.y < height);
 
         Hit("Platform");
         speed = body.velocity.y;
         Engine.Frame();
-        Assert.Equal(speed + Ball.GloblalGravity * 0.02f + ball.GetComponent<Ball>().speed, body.velocity.y, 3);
+        Assert.Equal(speed + Ball.GlobalGravity * 0.02f + ball.GetComponent<Ball>().speed, body.velocity.y, 3);
         Assert.True(ball.GetComponent<AudioSource>().isPlaying);
         Assert.NotNull(GameObject.Find("Splash1(Clone)"));
         Assert.Equal("Mark1(Clone)", GameObject.Find("Platform").transform.GetChild(0).gameObject.name);

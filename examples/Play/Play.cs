@@ -160,7 +160,7 @@ public static class Play
         GameObject ball = GameObject.Find("Ball");
         string texts = string.Join(" | ", new[] { "CurrentLevel", "NextLevel", "Score", "Result", "FinishMessage" }
             .Select(GameObject.Find).Where(go => go != null).Select(go => go.GetComponent<Text>().text));
-        Debug.Log(step + ": scene " + Application.loadedLevelName + ", level " + Ball_Loader.BallsCurretnLevel + ", score " + ScoreColletion.Balls_Score
+        Debug.Log(step + ": scene " + Application.loadedLevelName + ", level " + Ball_Loader.BallsCurrentLevel + ", score " + ScoreColletion.Balls_Score
             + ", ball height " + (ball == null ? "-" : ball.transform.position.y.ToString("0.00")) + ", texts: " + texts);
     }
 }

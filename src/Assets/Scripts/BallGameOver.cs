@@ -25,7 +25,7 @@ public class BallGameOver : MonoBehaviour
     {
 
         print("GAme Object" + this.gameObject.name);
-        print("SCore_________" + Ball_Loader.GivenBullet[Ball_Loader.BallsCurretnLevel - 1]);
+        print("SCore_________" + Ball_Loader.GivenBullet[Ball_Loader.BallsCurrentLevel - 1]);
        
        
         isGameOver = false;
@@ -68,7 +68,7 @@ public class BallGameOver : MonoBehaviour
         if (isGameOver)
         {
 
-            float ss = (((float)ScoreColletion.Balls_Score) / Ball_Loader.GivenBullet[Ball_Loader.BallsCurretnLevel - 1]) * 100.0f;
+            float ss = (((float)ScoreColletion.Balls_Score) / Ball_Loader.GivenBullet[Ball_Loader.BallsCurrentLevel - 1]) * 100.0f;
 
 
             print("SCore In Persantage" + ss + "%");
@@ -110,14 +110,14 @@ public class BallGameOver : MonoBehaviour
 
         isLevelFinish = true;
 
-        LevelFinishPreapareGameove();
+        LevelFinishPrepareGameOver();
 
         print("Check___FOR___NO RATE");
 
     }
 
 
-    void LevelFinishPreapareGameove()
+    void LevelFinishPrepareGameOver()
     {
 
         gameoverUI.SetActive(true);

@@ -13,7 +13,7 @@ public class ScoreColletion : MonoBehaviour {
     {
 
         ScoreTXT = GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(1).GetComponent<Text>();
-        reversScore = Ball_Loader.GivenBullet[(Ball_Loader.BallsCurretnLevel - 1)];
+        reversScore = Ball_Loader.GivenBullet[(Ball_Loader.BallsCurrentLevel - 1)];
 
        
 

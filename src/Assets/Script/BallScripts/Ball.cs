@@ -3,7 +3,7 @@ using UnityEngine;
 public class Ball : MonoBehaviour
 {
 	public Rigidbody Player;
-    public static float GloblalGravity = -5.8f;
+    public static float GlobalGravity = -5.8f;
 	public float speed;
     public float gravityScale = 1.0f;//bigger gravity_1.0 more speed
     bool isforce;
@@ -15,7 +15,7 @@ public class Ball : MonoBehaviour
     }
     void FixedUpdate()
     {
-        Vector3 gravity = GloblalGravity * gravityScale * Vector3.up;
+        Vector3 gravity = GlobalGravity * gravityScale * Vector3.up;
         Player.AddForce(gravity, ForceMode.Acceleration);
     }
 
@@ -43,121 +43,121 @@ public class Ball : MonoBehaviour
         isforce = true;
         ContactPoint contact = col.contacts[0];
         gameObject.GetComponent<AudioSource>().Play();
-        if (Ball_Loader.BallsCurretnLevel == 1)
+        if (Ball_Loader.BallsCurrentLevel == 1)
         {
             Instantiate(particlDrop[0], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[0], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 2)
+        else if (Ball_Loader.BallsCurrentLevel == 2)
         {
             Instantiate(particlDrop[1], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[1], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 3)
+        else if (Ball_Loader.BallsCurrentLevel == 3)
         {
             Instantiate(particlDrop[2], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[2], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 4)
+        else if (Ball_Loader.BallsCurrentLevel == 4)
         {
             Instantiate(particlDrop[3], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[3], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 5)
+        else if (Ball_Loader.BallsCurrentLevel == 5)
         {
             Instantiate(particlDrop[4], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[4], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 6)
+        else if (Ball_Loader.BallsCurrentLevel == 6)
         {
             Instantiate(particlDrop[5], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[5], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 7)
+        else if (Ball_Loader.BallsCurrentLevel == 7)
         {
             Instantiate(particlDrop[6], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[6], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 8)
+        else if (Ball_Loader.BallsCurrentLevel == 8)
         {
             Instantiate(particlDrop[7], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[7], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 9)
+        else if (Ball_Loader.BallsCurrentLevel == 9)
         {
             Instantiate(particlDrop[8], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[8], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 10)
+        else if (Ball_Loader.BallsCurrentLevel == 10)
         {
             Instantiate(particlDrop[9], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[9], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 11)
+        else if (Ball_Loader.BallsCurrentLevel == 11)
         {
             Instantiate(particlDrop[10], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[10], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 12)
+        else if (Ball_Loader.BallsCurrentLevel == 12)
         {
             Instantiate(particlDrop[4], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[4], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 13)
+        else if (Ball_Loader.BallsCurrentLevel == 13)
         {
             Instantiate(particlDrop[5], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[5], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 14)
+        else if (Ball_Loader.BallsCurrentLevel == 14)
         {
             Instantiate(particlDrop[6], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[6], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 15)
+        else if (Ball_Loader.BallsCurrentLevel == 15)
         {
             Instantiate(particlDrop[7], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[7], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 16)
+        else if (Ball_Loader.BallsCurrentLevel == 16)
         {
             Instantiate(particlDrop[8], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[8], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 17)
+        else if (Ball_Loader.BallsCurrentLevel == 17)
         {
             Instantiate(particlDrop[9], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[9], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 18)
+        else if (Ball_Loader.BallsCurrentLevel == 18)
         {
             Instantiate(particlDrop[10], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[10], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 19)
+        else if (Ball_Loader.BallsCurrentLevel == 19)
         {
             Instantiate(particlDrop[0], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[0], contact.point, transform.rotation);
             trail.transform.parent = col.transform;
         }
-        else if (Ball_Loader.BallsCurretnLevel == 20)
+        else if (Ball_Loader.BallsCurrentLevel == 20)
         {
             Instantiate(particlDrop[1], transform.position, transform.rotation);
             GameObject trail = (GameObject)Instantiate(ColorHall[1], contact.point, transform.rotation);

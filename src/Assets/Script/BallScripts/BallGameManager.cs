@@ -13,7 +13,7 @@ public class BallGameManager : MonoBehaviour {
 	public static string BallGame_MAX_LEVEL = (GameRateUS + ".Ball_MAXlvl");
 	
 	public static string BallGameHSCORECMN  = GameRateUS +".BallHighscore";
-	public static string BallGAmeCAMERA_TOG = GameRateUS +".BallCameraAnimal";
+	public static string BallGameCAMERA_TOG = GameRateUS +".BallCameraAnimal";
 
 	public static string Ball_AUDIO_TOGGLE = GameRateUS + ".mainSoundBton";
 	public static string Ball_SoundCliker = GameRateUS + ".FirstClicker";

@@ -17,10 +17,10 @@ public class Ball_GamePlay : MonoBehaviour {
 
 	void Start ()
 	{
-		CurrentLvLTXT.text = "Level "+ Ball_Loader.BallsCurretnLevel;
-		int nxtLvl = Ball_Loader.BallsCurretnLevel +1;
+		CurrentLvLTXT.text = "Level "+ Ball_Loader.BallsCurrentLevel;
+		int nxtLvl = Ball_Loader.BallsCurrentLevel +1;
 		NextLvLTXT.text = string.Empty+nxtLvl;
-		LevelFinshMSG.text="Level" +Ball_Loader.BallsCurretnLevel+" Complete";
+		LevelFinshMSG.text="Level" +Ball_Loader.BallsCurrentLevel+" Complete";
 
 		setAllNewStart ();
 	}
@@ -52,7 +52,7 @@ public class Ball_GamePlay : MonoBehaviour {
 		BallGameOver.isLevelFinish = false;
 		Time.timeScale = 1f;
 
-		LoadCurrentLevel(Ball_Loader.BallsCurretnLevel);
+		LoadCurrentLevel(Ball_Loader.BallsCurrentLevel);
 	}
 
 	void LoadCurrentLevel(int currLevel)

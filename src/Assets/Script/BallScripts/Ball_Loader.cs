@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Ball_Loader : MonoBehaviour {
 
-	public static int BallsCurretnLevel;
+	public static int BallsCurrentLevel;
 	public static int BallsMaxLevel;
     public static int[] TotalFinishTime;
     public static float timer;
@@ -12,7 +12,7 @@ public class Ball_Loader : MonoBehaviour {
 		AssignAudioSettings ();	
 		
 		setGet_CurrentLevel ();
-		serGet_MaxLevel ();
+		setGet_MaxLevel ();
         TotalFinishTime = new int[BallGameManager.TOTAL_LEVEL];
         GivenBullet = new int[BallGameManager.TOTAL_LEVEL];
         AssignLevelFinshTime();
@@ -68,17 +68,17 @@ public class Ball_Loader : MonoBehaviour {
 	{
 		if(PlayerPrefs.HasKey (BallGameManager.BallGame_CURR_LEVEL)) {
 			
-			BallsCurretnLevel = PlayerPrefs.GetInt (BallGameManager.BallGame_CURR_LEVEL);
+			BallsCurrentLevel = PlayerPrefs.GetInt (BallGameManager.BallGame_CURR_LEVEL);
         } else {
 			
 			PlayerPrefs.SetInt (BallGameManager.BallGame_CURR_LEVEL, 1);
-			BallsCurretnLevel = 1;
+			BallsCurrentLevel = 1;
 			PlayerPrefs.Save ();
 		}
 	}
 	
 	
-	void serGet_MaxLevel()
+	void setGet_MaxLevel()
 	{
 		
 		if(PlayerPrefs.HasKey (BallGameManager.BallGame_MAX_LEVEL)) {

@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 
 public class Ball_UIFinish : MonoBehaviour
 {
-    private static int videADSCount = 1;
+    private static int videoAdsCount = 1;
 
     Transform canvTrans;
     string strGameResult, strReason4GameOver, strGreeting;
@@ -32,7 +32,7 @@ public class Ball_UIFinish : MonoBehaviour
 
             int totalLVLInGame = BallGameManager.TOTAL_LEVEL;
             strGameResult = "Level Complete";
-            if (Ball_Loader.BallsCurretnLevel == BallGameManager.TOTAL_LEVEL)
+            if (Ball_Loader.BallsCurrentLevel == BallGameManager.TOTAL_LEVEL)
             { }
             else
             {
@@ -57,12 +57,12 @@ public class Ball_UIFinish : MonoBehaviour
     {
 
 
-        print(Ball_Loader.BallsCurretnLevel + " == " + Ball_Loader.BallsMaxLevel);
-        if (Ball_Loader.BallsCurretnLevel == Ball_Loader.BallsMaxLevel)
+        print(Ball_Loader.BallsCurrentLevel + " == " + Ball_Loader.BallsMaxLevel);
+        if (Ball_Loader.BallsCurrentLevel == Ball_Loader.BallsMaxLevel)
         {
 
-            print(Ball_Loader.BallsCurretnLevel + " < " + BallGameManager.TOTAL_LEVEL);
-            if (Ball_Loader.BallsCurretnLevel < BallGameManager.TOTAL_LEVEL)
+            print(Ball_Loader.BallsCurrentLevel + " < " + BallGameManager.TOTAL_LEVEL);
+            if (Ball_Loader.BallsCurrentLevel < BallGameManager.TOTAL_LEVEL)
             {
                 Ball_Loader.BallsMaxLevel = Ball_Loader.BallsMaxLevel + 1;
                 PlayerPrefs.SetInt(BallGameManager.BallGame_MAX_LEVEL, Ball_Loader.BallsMaxLevel);
@@ -70,10 +70,10 @@ public class Ball_UIFinish : MonoBehaviour
             }
         }
 
-        if (Ball_Loader.BallsCurretnLevel < BallGameManager.TOTAL_LEVEL)
+        if (Ball_Loader.BallsCurrentLevel < BallGameManager.TOTAL_LEVEL)
         {
-            Ball_Loader.BallsCurretnLevel = Ball_Loader.BallsCurretnLevel + 1;
-            PlayerPrefs.SetInt(BallGameManager.BallGame_CURR_LEVEL, Ball_Loader.BallsCurretnLevel);
+            Ball_Loader.BallsCurrentLevel = Ball_Loader.BallsCurrentLevel + 1;
+            PlayerPrefs.SetInt(BallGameManager.BallGame_CURR_LEVEL, Ball_Loader.BallsCurrentLevel);
         }
         PlayerPrefs.Save();
     }
@@ -125,17 +125,17 @@ public class Ball_UIFinish : MonoBehaviour
 
     public void ShowUnityVidAd()
     {
-        if (videADSCount == 1)
+        if (videoAdsCount == 1)
         {
-            videADSCount = 2;
+            videoAdsCount = 2;
             if (Advertisement.IsReady())
             {
                 Advertisement.Show();
             }
         }
-        else if (videADSCount == 2)
+        else if (videoAdsCount == 2)
         {
-           videADSCount = 1;
+           videoAdsCount = 1;
         }
     }
 }
