@@ -36,7 +36,7 @@ public class PlayTests : GameTest
         Assert.Equal(1, Ball_Loader.BallsCurrentLevel);
         Assert.Equal(1, Ball_Loader.BallsMaxLevel);
         Assert.Equal(1, PlayerPrefs.GetInt(BallGameManager.BallGame_CURR_LEVEL));
-        Assert.Equal(11, Ball_Loader.GivenBullet[0]);
+        Assert.Equal(11, Ball_Loader.TotalRings[0]);
         Ball_GamePlay play = Find<Ball_GamePlay>("GamePlay");
         Assert.Equal("Level 1", play.CurrentLvLTXT.text);
         Assert.Equal("2", play.NextLvLTXT.text);

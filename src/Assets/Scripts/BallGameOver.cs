@@ -25,7 +25,7 @@ public class BallGameOver : MonoBehaviour
     {
 
         print("GAme Object" + this.gameObject.name);
-        print("SCore_________" + Ball_Loader.GivenBullet[Ball_Loader.BallsCurrentLevel - 1]);
+        print("SCore_________" + Ball_Loader.TotalRings[Ball_Loader.BallsCurrentLevel - 1]);
        
        
         isGameOver = false;
@@ -68,21 +68,21 @@ public class BallGameOver : MonoBehaviour
         if (isGameOver)
         {
 
-            float ss = (((float)ScoreColletion.Balls_Score) / Ball_Loader.GivenBullet[Ball_Loader.BallsCurrentLevel - 1]) * 100.0f;
+            float percent = (((float)ScoreColletion.Balls_Score) / Ball_Loader.TotalRings[Ball_Loader.BallsCurrentLevel - 1]) * 100.0f;
 
 
-            print("SCore In Persantage" + ss + "%");
+            print("SCore In Persantage" + percent + "%");
             print("Score" + (ScoreColletion.Balls_Score));
 
 
-            strReason4GameOver = "" + ss + "Complete";
+            strReason4GameOver = "" + percent + "Complete";
             isGameOver = true;
             playerBall.SetActive(false);
 
 
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(0).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).gameObject.SetActive(true);
-            GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).GetComponent<Text>().text = ""+((int)ss) + "% Complete";
+            GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).GetComponent<Text>().text = ""+((int)percent) + "% Complete";
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(4).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(6).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(7).gameObject.SetActive(true);

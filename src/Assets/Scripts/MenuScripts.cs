@@ -10,7 +10,7 @@ public class MenuScripts : MonoBehaviour
     //ref to offclickd sounds sprite
     public Sprite OffClickSoundad;
     Transform canv_trans;
-    int countADS_;
+    int escapeCount;
 
     bool playgame=true;
     bool OnclickGames=true;
@@ -37,14 +37,14 @@ public class MenuScripts : MonoBehaviour
             if (GameObject.Find("Menu").transform.GetChild(0).gameObject.activeSelf)
             {
 
-                countADS_++;
+                escapeCount++;
 
-                if (countADS_ == 2)
+                if (escapeCount == 2)
                 {
 
                     UnityEngine.SceneManagement.SceneManager.LoadScene("BallGame");
 
-                    countADS_ = 0;
+                    escapeCount = 0;
                 }
 
             }

@@ -5,7 +5,7 @@ public class ScoreColletion : MonoBehaviour {
 
     public static int Balls_Score;
 
-    public static float reversScore;
+    public static float reverseScore;
    
     Text ScoreTXT;
 
@@ -13,7 +13,7 @@ public class ScoreColletion : MonoBehaviour {
     {
 
         ScoreTXT = GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(1).GetComponent<Text>();
-        reversScore = Ball_Loader.GivenBullet[(Ball_Loader.BallsCurrentLevel - 1)];
+        reverseScore = Ball_Loader.TotalRings[(Ball_Loader.BallsCurrentLevel - 1)];
 
        
 
@@ -35,7 +35,7 @@ public class ScoreColletion : MonoBehaviour {
 
             Balls_Score++;
 
-            reversScore--;
+            reverseScore--;
             print(Balls_Score);
             this.gameObject.SetActive(false);
 

@@ -19,7 +19,7 @@ public class uiPause : MonoBehaviour
 
         ScoreColletion.Balls_Score = 0;
 
-        ScoreColletion.reversScore = 0;
+        ScoreColletion.reverseScore = 0;
 
 
         SceneManager.LoadScene("Menu");

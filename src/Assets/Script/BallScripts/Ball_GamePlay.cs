@@ -7,7 +7,7 @@ public class Ball_GamePlay : MonoBehaviour {
 	public Text CurrentLvLTXT,NextLvLTXT;
 	public Image SlideLevel;
 	
-	int Ballscount2;
+	int escapeCount;
 
 	public Text LevelFinshMSG;
 
@@ -30,11 +30,11 @@ public class Ball_GamePlay : MonoBehaviour {
 	{
 		if(Input.GetKeyDown (KeyCode.Escape) && Application.loadedLevelName =="BallPlay" && GameObject.Find ("All_UI").transform.GetChild (0).gameObject.activeSelf==true && GameObject.Find ("All_UI").transform.GetChild (0).transform.GetChild (7).gameObject.activeSelf==false)
 		{
-			Ballscount2=Ballscount2+1;
-			if(Ballscount2==2)
+			escapeCount=escapeCount+1;
+			if(escapeCount==2)
 			{
 				UIPause_Menu();
-				Ballscount2=0;
+				escapeCount=0;
 			}
 		}
 	}

@@ -6,7 +6,7 @@ public class Ball_Loader : MonoBehaviour {
 	public static int BallsMaxLevel;
     public static int[] TotalFinishTime;
     public static float timer;
-    public static int[] GivenBullet;
+    public static int[] TotalRings;
     void Start()
     {
 		AssignAudioSettings ();	
@@ -14,8 +14,8 @@ public class Ball_Loader : MonoBehaviour {
 		setGet_CurrentLevel ();
 		setGet_MaxLevel ();
         TotalFinishTime = new int[BallGameManager.TOTAL_LEVEL];
-        GivenBullet = new int[BallGameManager.TOTAL_LEVEL];
-        AssignLevelFinshTime();
+        TotalRings = new int[BallGameManager.TOTAL_LEVEL];
+        AssignTotalRings();
 		AssignCameraTogg();
 	}
 	
@@ -42,25 +42,25 @@ public class Ball_Loader : MonoBehaviour {
 			PlayerPrefs.Save();	
 		}
     }
-    void AssignLevelFinshTime()
+    void AssignTotalRings()
     {
 
-        GivenBullet[0] = 11;
-        GivenBullet[1] = 13;
-        GivenBullet[2] = 14;
-        GivenBullet[3] = 22;
-        GivenBullet[4] = 16;
-        GivenBullet[5] = 19;
-        GivenBullet[6] = 19;
-        GivenBullet[7] = 22;
-        GivenBullet[8] = 25;
-        GivenBullet[9] = 27;
-        GivenBullet[10] = 22;
-        GivenBullet[11] = 22;
-        GivenBullet[12] = 25;
-        GivenBullet[13] = 22;
-        GivenBullet[14] = 22;
-        GivenBullet[15] = 25;
+        TotalRings[0] = 11;
+        TotalRings[1] = 13;
+        TotalRings[2] = 14;
+        TotalRings[3] = 22;
+        TotalRings[4] = 16;
+        TotalRings[5] = 19;
+        TotalRings[6] = 19;
+        TotalRings[7] = 22;
+        TotalRings[8] = 25;
+        TotalRings[9] = 27;
+        TotalRings[10] = 22;
+        TotalRings[11] = 22;
+        TotalRings[12] = 25;
+        TotalRings[13] = 22;
+        TotalRings[14] = 22;
+        TotalRings[15] = 25;
 
     }
 

@@ -86,7 +86,7 @@ public class Ball_UIFinish : MonoBehaviour
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(7).GetComponent<ShowNativeAds>().ExitGame_Native();
           
             ScoreColletion.Balls_Score = 0;
-            ScoreColletion.reversScore = 0;
+            ScoreColletion.reverseScore = 0;
             SceneManager.LoadScene("BallPlay");
             repl_btn = false;
         }
@@ -105,7 +105,7 @@ public class Ball_UIFinish : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
         Time.timeScale = 1;
         ScoreColletion.Balls_Score = 0;
-        ScoreColletion.reversScore = 0;
+        ScoreColletion.reverseScore = 0;
         SceneManager.LoadScene("BallPlay");
         
     }
@@ -115,7 +115,7 @@ public class Ball_UIFinish : MonoBehaviour
         {
             Time.timeScale = 1;
             ScoreColletion.Balls_Score = 0;
-            ScoreColletion.reversScore = 0;
+            ScoreColletion.reverseScore = 0;
             ShowUnityVidAd();
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(7).GetComponent<ShowNativeAds>().ExitGame_Native();
             SceneManager.LoadScene("Menu");
