@@ -9,9 +9,9 @@ namespace UnityEngine
     {
         public string name { get; set; }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject prefab = (GameObject)original;
+            GameObject prefab = original as GameObject;
             GameObject copy = new GameObject(prefab.name + "(Clone)") { tag = prefab.tag };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
@@ -22,7 +22,7 @@ namespace UnityEngine
                 copy.components.Add(clone);
             }
             Engine.Enable(copy);
-            return copy;
+            return copy as T;
         }
 
         public static void Destroy(Object obj, float t)
@@ -73,8 +73,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get; }
-
-        public GameObject gameObject { get { return this; } }
 
         public bool activeSelf { get; private set; } = true;
 

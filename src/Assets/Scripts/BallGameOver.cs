@@ -75,14 +75,14 @@ public class BallGameOver : MonoBehaviour
             print("Score" + (ScoreColletion.Balls_Score));
 
 
-            strReason4GameOver = "" + percent + "Complete";
+            strReason4GameOver = percent + "Complete";
             isGameOver = true;
             playerBall.SetActive(false);
 
 
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(0).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).gameObject.SetActive(true);
-            GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).GetComponent<Text>().text = ""+((int)percent) + "% Complete";
+            GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(3).GetComponent<Text>().text = (int)percent + "% Complete";
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(4).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(6).gameObject.SetActive(true);
             GameObject.Find("All_UI").transform.GetChild(0).transform.GetChild(7).gameObject.SetActive(true);

@@ -26,7 +26,7 @@ public class MenuScripts : MonoBehaviour
             Debug.Log("@@@@@Error. Check internet connection!");
         } else {
             Debug.Log("@@@@@internet connection!");
-            GameObject.Find("Nativeads").gameObject.GetComponent<ShowNativeAds>().ShowNative();
+            GameObject.Find("Nativeads").GetComponent<ShowNativeAds>().ShowNative();
         }
 
     }

@@ -33,7 +33,7 @@ public class Ball_Loader : MonoBehaviour {
 		
 		if(PlayerPrefs.HasKey(BallGameManager.audioManager))
 		{
-			AudioListener.volume = (float)PlayerPrefs.GetInt (BallGameManager.audioManager);
+			AudioListener.volume = PlayerPrefs.GetInt (BallGameManager.audioManager);
 		}
 		else
 		{
