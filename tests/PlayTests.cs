@@ -193,12 +193,12 @@ public class PlayTests : GameTest
     [Fact]
     public void LevelTwentyStaysTwenty()
     {
-        PlayerPrefs.SetInt(BallGameManager.BallGame_CURR_LEVEL, 20);
-        PlayerPrefs.SetInt(BallGameManager.BallGame_MAX_LEVEL, 20);
+        PlayerPrefs.SetInt(BallGameManager.BallGame_CURR_LEVEL, BallGameManager.TOTAL_LEVEL);
+        PlayerPrefs.SetInt(BallGameManager.BallGame_MAX_LEVEL, BallGameManager.TOTAL_LEVEL);
         Load("BallPlay");
         Enter("Level Finish Tag", GameObject.Find("Ball"));
-        Assert.Equal(20, PlayerPrefs.GetInt(BallGameManager.BallGame_CURR_LEVEL));
-        Assert.Equal(20, PlayerPrefs.GetInt(BallGameManager.BallGame_MAX_LEVEL));
+        Assert.Equal(BallGameManager.TOTAL_LEVEL, PlayerPrefs.GetInt(BallGameManager.BallGame_CURR_LEVEL));
+        Assert.Equal(BallGameManager.TOTAL_LEVEL, PlayerPrefs.GetInt(BallGameManager.BallGame_MAX_LEVEL));
     }
 
     [Fact]

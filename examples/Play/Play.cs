@@ -71,7 +71,7 @@ public static class Play
         particle.AddComponent<Rigidbody>();
         particle.AddComponent<particleThrow>().particleShow = Engine.Prefab("Sparks");
         particle.AddComponent<Done_DestroyByTime>().lifetime = 1;
-        for (int level = 1; level <= 20; level++)
+        for (int level = 1; level <= BallGameManager.TOTAL_LEVEL; level++)
         {
             GameObject tower = Child("B" + level, new GameObject("Ball" + level));
             tower.AddComponent<Rotate>();
